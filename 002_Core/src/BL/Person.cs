@@ -3,7 +3,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Core.BL.Contracts;
-using Core.DL.SQLite;
+using SQLite;
 
 #endregion
 

@@ -4,7 +4,7 @@ using System.Text;
 using System.Xml.Serialization;
 using Core.BL.Contracts;
 
-using Core.DL.SQLite;
+using SQLite;
 
 namespace Core.BL
 {

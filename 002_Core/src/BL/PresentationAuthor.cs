@@ -1,7 +1,7 @@
 namespace Core.BL
 {
     using Core.BL.Contracts;
-    using Core.DL.SQLite;
+    using SQLite;
 
     /// <summary>
     /// Link row between a presentation and an author's person key.

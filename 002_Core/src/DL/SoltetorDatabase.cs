@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 
 using Core.BL;
 using Core.BL.Contracts;
-using Core.DL.SQLite;
+using SQLite;
 
 using Environment = System.Environment;
 

@@ -2,7 +2,7 @@ namespace Core.BL.Contracts
 {
     using System.Xml.Serialization;
 
-	using Core.DL.SQLite;
+	using SQLite;
 
 	/// <summary>
 	/// The ID here is ignored by both XML and SQLite, so the entity is not stored by this key.

@@ -1,0 +1,9 @@
+namespace Core
+{
+    public enum UpdateType
+    {
+        SeedData,
+        Conference,
+        Exhibitors
+    }
+}
