@@ -232,7 +232,7 @@ namespace Tests
             Assert.Equal(5, DataManager.GetSessions().Count());
             Assert.Equal(9, PresentationManager.GetPresentations().Count);
             UpdateManager.UpdateConference();
-            UpdateManager.UpdateExhibitors();
+            DataManager.DeleteExhibitor(exhibitor.ID);
         }
     }
 }

@@ -11,8 +11,7 @@ namespace Core.BL
     public class Event
     {
         /// <summary>
-        /// Presentations, Rooms, Topics, EventProperties and StaticInformation are not created here
-        /// and can stay null.
+        /// Every list starts empty, so an Event built in code can be saved like one read from XML.
         /// </summary>
         public Event()
         {
@@ -20,6 +19,11 @@ namespace Core.BL
             this.Sessions = new List<Session>();
             this.Exhibitors = new List<Exhibitor>();
             this.SessionTypes = new List<SessionType>();
+            this.Presentations = new List<Presentation>();
+            this.Rooms = new List<Room>();
+            this.Topics = new List<Topic>();
+            this.EventProperties = new List<EventProperties>();
+            this.StaticInformation = new List<StaticData>();
         }
 
         [XmlAttribute("i")]

@@ -104,7 +104,7 @@ namespace Core.BL
 					}
 				}
 
-				return sb.ToString().TrimEnd(new char[] { ';' });
+				return sb.ToString().TrimEnd(new char[] { ';', ' ' });
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace Core.BL
 					}
 				}
 
-				return sb.ToString().TrimEnd(new char[] { ';' });
+				return sb.ToString().TrimEnd(new char[] { ';', ' ' });
 			}
 		}
 
@@ -145,7 +145,7 @@ namespace Core.BL
 					}
 				}
 
-				return sb.ToString().TrimEnd(new char[] { ';' });
+				return sb.ToString().TrimEnd(new char[] { ';', ' ' });
 			}
 		}
 
@@ -164,7 +164,7 @@ namespace Core.BL
 					}
 				}
 
-				return sb.ToString().TrimEnd(new char[] { ';' });
+				return sb.ToString().TrimEnd(new char[] { ';', ' ' });
 			}
 		}
 

@@ -16,9 +16,9 @@ namespace Core.BL
             return string.Format("{0} - {1}", StartDate.ToString (startFormat), EndDate.ToString (endFormat));
         }
 
-		public int GetHashCode (TimeSlot timeslot)
+		public override int GetHashCode ()
 		{
-          	return  timeslot.StartDate.GetHashCode () * timeslot.EndDate.GetHashCode ();
+          	return  StartDate.GetHashCode () * EndDate.GetHashCode ();
 		}
 
 		public bool Equals (TimeSlot other)
@@ -27,28 +27,15 @@ namespace Core.BL
 		}
 
 		/// <summary>
-		/// Compares calendar dates only, never times of day, and never returns 0. For example, two
-		/// slots with the same start day and the same end day each report 1 against the other.
+		/// Orders by start, then by end; equal slots compare 0.
 		/// </summary>
 		public int CompareTo (TimeSlot other)
 		{
 			if (other == null)
 				return 1;
 
-			// if same day is greater
-			if (StartDate.Date == other.StartDate.Date) {
-				if (EndDate.Date == other.EndDate.Date)
-					return 1;	
-				if (EndDate.Date < other.EndDate.Date)
-					return -1;
-				return 1;	
-			}
-
-			//different day
-			// if after the other day, is greater
-			if (StartDate.Date < other.EndDate.Date)
-				return -1;
-			return 1;
+			int byStart = StartDate.CompareTo (other.StartDate);
+			return byStart != 0 ? byStart : EndDate.CompareTo (other.EndDate);
 		}
     }
 }

@@ -176,7 +176,7 @@ namespace Core.DL
                                                             from Session s
                                                             inner join SessionPerson sp on sp.sessionKey = s.Key
                                                             where sp.personKey = ? and s.SearchDestination <> 0
-                                                            order by sp.order", key).ToList();
+                                                            order by sp.[order]", key).ToList();
                 }
 
                 if (getAbstracts)
@@ -572,7 +572,7 @@ namespace Core.DL
             lock (locker)
             {
                 // Delete uses only the primary key, so a blank instance with the ID set is enough.
-                return me.Delete<T>(new T { ID = id });
+                return me.Delete(new T { ID = id });
             }
         }
 
