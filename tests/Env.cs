@@ -11,13 +11,13 @@ namespace Tests
 {
     /// <summary>
     /// Starts the conference server stand-in once, points the config setting at it, and loads the
-    /// event into a database in a fresh home folder.
+    /// event into a database in a fresh personal folder.
     /// </summary>
     public static class Env
     {
         static readonly Lazy<int> port = new Lazy<int>(() =>
         {
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory("soltetor").FullName);
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateTempSubdirectory("soltetor").FullName);
             var free = StartServer(false);
             Environment.SetEnvironmentVariable("SOLTETOR_CONFIG_URL", ConfigUrl(free));
             UpdateManager.UpdateConference();

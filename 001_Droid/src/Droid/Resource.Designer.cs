@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Droid {
+namespace Soltetor.Droid {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
@@ -61,6 +61,12 @@ namespace Droid {
 			
 			// aapt resource value: 0x7f040006
 			public const int presentationlegend = 2130968582;
+			
+			// aapt resource value: 0x7f040010
+			public const int product_presentation_header = 2130968592;
+			
+			// aapt resource value: 0x7f040011
+			public const int product_presentation_header_text = 2130968593;
 			
 			// aapt resource value: 0x7f040005
 			public const int sessionlegend = 2130968581;
@@ -649,8 +655,20 @@ namespace Droid {
 			// aapt resource value: 0x7f070001
 			public const int abstractScreen = 2131165185;
 			
+			// aapt resource value: 0x7f070094
+			public const int abstractWebView = 2131165332;
+			
+			// aapt resource value: 0x7f070095
+			public const int abstractWebViewHolder = 2131165333;
+			
 			// aapt resource value: 0x7f070049
 			public const int animateButton = 2131165257;
+			
+			// aapt resource value: 0x7f070096
+			public const int authorAffilations = 2131165334;
+			
+			// aapt resource value: 0x7f070097
+			public const int authorAffilationsRow = 2131165335;
 			
 			// aapt resource value: 0x7f070073
 			public const int authorImageView = 2131165299;
@@ -658,11 +676,20 @@ namespace Droid {
 			// aapt resource value: 0x7f07003e
 			public const int authorList = 2131165246;
 			
+			// aapt resource value: 0x7f070098
+			public const int authorNames = 2131165336;
+			
+			// aapt resource value: 0x7f070099
+			public const int authorRow = 2131165337;
+			
 			// aapt resource value: 0x7f070048
 			public const int btnCancel = 2131165256;
 			
 			// aapt resource value: 0x7f070047
 			public const int btnLogin = 2131165255;
+			
+			// aapt resource value: 0x7f07009a
+			public const int cancelButton = 2131165338;
 			
 			// aapt resource value: 0x7f070071
 			public const int chairpersonImageView = 2131165297;
@@ -679,8 +706,14 @@ namespace Droid {
 			// aapt resource value: 0x7f070035
 			public const int container = 2131165237;
 			
+			// aapt resource value: 0x7f07009b
+			public const int content = 2131165339;
+			
 			// aapt resource value: 0x7f070092
 			public const int custombutton = 2131165330;
+			
+			// aapt resource value: 0x7f07009c
+			public const int errorMessageArea = 2131165340;
 			
 			// aapt resource value: 0x7f070026
 			public const int gallery = 2131165222;
@@ -712,11 +745,26 @@ namespace Droid {
 			// aapt resource value: 0x7f070030
 			public const int linearLayout1 = 2131165232;
 			
+			// aapt resource value: 0x7f07009d
+			public const int location = 2131165341;
+			
+			// aapt resource value: 0x7f07009e
+			public const int location_holder = 2131165342;
+			
+			// aapt resource value: 0x7f07009f
+			public const int location_session_topic_holder = 2131165343;
+			
 			// aapt resource value: 0x7f07004a
 			public const int map = 2131165258;
 			
+			// aapt resource value: 0x7f0700a0
+			public const int okButton = 2131165344;
+			
 			// aapt resource value: 0x7f070045
 			public const int password = 2131165253;
+			
+			// aapt resource value: 0x7f0700a1
+			public const int passwordField = 2131165345;
 			
 			// aapt resource value: 0x7f070040
 			public const int personsAuthor = 2131165248;
@@ -730,6 +778,9 @@ namespace Droid {
 			// aapt resource value: 0x7f070042
 			public const int popUpLogin = 2131165250;
 			
+			// aapt resource value: 0x7f0700a2
+			public const int popup_element = 2131165346;
+			
 			// aapt resource value: 0x7f070002
 			public const int presentationTitleLayout = 2131165186;
 			
@@ -742,20 +793,47 @@ namespace Droid {
 			// aapt resource value: 0x7f070046
 			public const int remember = 2131165254;
 			
+			// aapt resource value: 0x7f0700a3
+			public const int rememberMe = 2131165347;
+			
 			// aapt resource value: 0x7f070075
 			public const int schedulerScreen = 2131165301;
 			
 			// aapt resource value: 0x7f070085
 			public const int scroller = 2131165317;
 			
+			// aapt resource value: 0x7f0700a4
+			public const int session = 2131165348;
+			
+			// aapt resource value: 0x7f0700a5
+			public const int session_holder = 2131165349;
+			
 			// aapt resource value: 0x7f070041
 			public const int sideIndex = 2131165249;
+			
+			// aapt resource value: 0x7f0700a6
+			public const int slidesButton = 2131165350;
 			
 			// aapt resource value: 0x7f070004
 			public const int slidesLayout = 2131165188;
 			
 			// aapt resource value: 0x7f070005
 			public const int slidesText = 2131165189;
+			
+			// aapt resource value: 0x7f0700a7
+			public const int speakerAffilations = 2131165351;
+			
+			// aapt resource value: 0x7f0700a8
+			public const int speakerAffilationsRow = 2131165352;
+			
+			// aapt resource value: 0x7f0700a9
+			public const int speakerLinearLayoutHolder = 2131165353;
+			
+			// aapt resource value: 0x7f0700aa
+			public const int speakerNames = 2131165354;
+			
+			// aapt resource value: 0x7f0700ab
+			public const int speakerRow = 2131165355;
 			
 			// aapt resource value: 0x7f070093
 			public const int starbutton = 2131165331;
@@ -784,6 +862,24 @@ namespace Droid {
 			// aapt resource value: 0x7f070091
 			public const int textView1 = 2131165329;
 			
+			// aapt resource value: 0x7f0700ac
+			public const int time = 2131165356;
+			
+			// aapt resource value: 0x7f0700ad
+			public const int time_holder = 2131165357;
+			
+			// aapt resource value: 0x7f0700ae
+			public const int title = 2131165358;
+			
+			// aapt resource value: 0x7f0700af
+			public const int topic = 2131165359;
+			
+			// aapt resource value: 0x7f0700b0
+			public const int topic_holder = 2131165360;
+			
+			// aapt resource value: 0x7f0700b1
+			public const int userNameField = 2131165361;
+			
 			// aapt resource value: 0x7f070044
 			public const int username = 2131165252;
 			
@@ -805,6 +901,9 @@ namespace Droid {
 			
 			// aapt resource value: 0x7f030000
 			public const int AboutXamScreen = 2130903040;
+			
+			// aapt resource value: 0x7f03002b
+			public const int AbstractDetail = 2130903083;
 			
 			// aapt resource value: 0x7f030001
 			public const int AbstractScreen = 2130903041;
@@ -838,6 +937,9 @@ namespace Droid {
 			
 			// aapt resource value: 0x7f03000b
 			public const int list_alphabet = 2130903051;
+			
+			// aapt resource value: 0x7f03002c
+			public const int login = 2130903084;
 			
 			// aapt resource value: 0x7f03000c
 			public const int LoginScreen = 2130903052;

@@ -8,10 +8,10 @@ using Android.Content.PM;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using Soltetor.Core.DAL.Model;
+using Core.DAL.Model;
 using Android.Runtime;
-using Soltetor.Core.BL;
-using Soltetor.Core.BL.Managers;
+using Core.BL;
+using Core.BL.Managers;
 
 namespace Soltetor.Droid.Screens
 {
@@ -21,6 +21,7 @@ namespace Soltetor.Droid.Screens
 		Presentation presentation;
 		PopupWindow popUp;
 		View layout;
+		bool slidesSubscribed;
 
 		protected override void OnCreate(Bundle bundle)
 		{
@@ -42,13 +43,15 @@ namespace Soltetor.Droid.Screens
 				if (eventProperties.Any(e => e.PropertyName.ToLower().Equals("slidesenabled") && e.PropertyValue.ToLower().Equals("true")))
 				{
 					LinearLayout slidesButton = FindViewById<LinearLayout>(Resource.Id.slidesButton);
-					// PopulateTable runs on every resume, so each run adds another Click handler
-					// to the slides button.
+					// PopulateTable runs on every resume, so the Click handler is added on the
+					// first run only.
+					if (!slidesSubscribed)
 					slidesButton.Click += delegate {
-						Intent slidesIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(String.Format("http://conference.example/Event/PresentationViewer.aspx?presentationId={0}", key)));
+						Intent slidesIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(String.Format(Core.Constants.SlidesViewerUrl, key)));
 					
 						StartActivity(slidesIntent);
 					};
+					slidesSubscribed = true;
 				}
 				else
 				{

@@ -1,0 +1,104 @@
+// Stand-in for Xamarin.Android's Android.App: only the members the app calls, plus the internal
+// ones the host program (Host/) uses to play the device. No Android runtime exists here.
+namespace Android.App
+{
+    using System;
+    using System.Collections.Generic;
+
+    using Android.Content;
+    using Android.Content.PM;
+    using Android.OS;
+    using Android.Views;
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+
+        public ScreenOrientation ScreenOrientation { get; set; }
+    }
+
+    public class Application : Context
+    {
+        public virtual void OnCreate()
+        {
+        }
+    }
+
+    public class Activity : Context
+    {
+        internal readonly List<Intent> Started = new List<Intent>();
+        internal bool Finished;
+        internal View Content;
+
+        public Intent Intent { get; set; }
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+        }
+
+        internal void PerformCreate()
+        {
+            OnCreate(null);
+        }
+
+        internal void PerformResume()
+        {
+            OnResume();
+        }
+
+        public void SetContentView(int layoutResID)
+        {
+            Content = new LayoutInflater(this).Inflate(layoutResID, null);
+        }
+
+        public View FindViewById(int id)
+        {
+            return Content == null ? null : Content.FindViewById(id);
+        }
+
+        public T FindViewById<T>(int id) where T : View
+        {
+            return (T)FindViewById(id);
+        }
+
+        /// <summary>
+        /// No other app exists here, so the intent is only recorded; the host prints it.
+        /// </summary>
+        public void StartActivity(Intent intent)
+        {
+            Started.Add(intent);
+        }
+
+        public void Finish()
+        {
+            Finished = true;
+        }
+    }
+
+    public class ProgressDialog
+    {
+        public bool IsShowing { get; private set; }
+
+        public static ProgressDialog Show(Context context, string title, string message, bool indeterminate)
+        {
+            var dialog = new ProgressDialog();
+            dialog.Show();
+            return dialog;
+        }
+
+        public void Show()
+        {
+            IsShowing = true;
+        }
+
+        public void Hide()
+        {
+            IsShowing = false;
+        }
+    }
+}
