@@ -33,7 +33,7 @@ namespace Tests
         public void APersonsSessionsComeInChairOrder()
         {
             var chairman = DataManager.GetPersonWithKey(5, true);
-            Assert.Equal(new[] { 10, 11 }, chairman.Sessions.Select(s => s.Key).OrderBy(k => k));
+            Assert.Equal(new[] { 11, 10 }, chairman.Sessions.Select(s => s.Key));
         }
 
         [Fact]

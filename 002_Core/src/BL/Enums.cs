@@ -29,11 +29,4 @@ namespace Core.BL
     public enum EntityTypes
     {
     }
-
-    /// <summary>
-    /// A row of an alphabetical list.
-    /// </summary>
-    public interface IRow
-    {
-    }
 }

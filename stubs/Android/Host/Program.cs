@@ -22,7 +22,7 @@ var application = XElement.Load(Path.Combine(AppContext.BaseDirectory, "AndroidM
 var activityName = application.Elements("activity").Select(a => (string)a.Attribute(android + "name"))
     .First(name => name == args[0] || name.EndsWith("." + args[0]));
 var intent = new Intent();
-for (int i = 1; i + 2 < args.Length + 1; i += 3)
+for (int i = 1; i + 2 < args.Length; i += 3)
 {
     if (args[i] == "--ei")
         intent.PutExtra(args[i + 1], int.Parse(args[i + 2]));
