@@ -80,25 +80,22 @@ namespace Android.App
         }
     }
 
+    /// <summary>
+    /// The login blocks until it ends, so the dialog is never seen; nothing is drawn.
+    /// </summary>
     public class ProgressDialog
     {
-        public bool IsShowing { get; private set; }
-
         public static ProgressDialog Show(Context context, string title, string message, bool indeterminate)
         {
-            var dialog = new ProgressDialog();
-            dialog.Show();
-            return dialog;
+            return new ProgressDialog();
         }
 
         public void Show()
         {
-            IsShowing = true;
         }
 
         public void Hide()
         {
-            IsShowing = false;
         }
     }
 }

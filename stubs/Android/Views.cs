@@ -39,10 +39,7 @@ namespace Android.Views
 
         public View(Context context)
         {
-            Context = context;
         }
-
-        public Context Context { get; }
 
         public int Id { get; set; } = NoId;
 

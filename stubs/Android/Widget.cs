@@ -43,9 +43,7 @@ namespace Android.Widget
 
         public enum BufferType
         {
-            Normal,
-            Spannable,
-            Editable
+            Normal
         }
     }
 
