@@ -11,11 +11,6 @@ namespace Android.Graphics
             this.argb = argb;
         }
 
-        public int ToArgb()
-        {
-            return argb;
-        }
-
         public override string ToString()
         {
             return "#" + argb.ToString("X8");
