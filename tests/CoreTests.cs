@@ -77,6 +77,19 @@ namespace Tests
         }
 
         [Fact]
+        public void UpdateFromFileFailsPlainlyOnADocumentItCannotRead()
+        {
+            var sessions = DataManager.GetSessions().Select(s => s.Key).ToList();
+            var exhibitors = DataManager.GetExhibitors().Select(e => e.Name).ToList();
+            Assert.False(Assert.Single(Watch(() => UpdateManager.UpdateFromFile("<Event><oops"))).Success);
+            Assert.False(UpdateManager.IsUpdating);
+            Assert.False(Assert.Single(Watch(() => UpdateManager.UpdateFromFile("not xml", true))).Success);
+            Assert.False(UpdateManager.IsUpdating);
+            Assert.Equal(sessions, DataManager.GetSessions().Select(s => s.Key));
+            Assert.Equal(exhibitors, DataManager.GetExhibitors().Select(e => e.Name));
+        }
+
+        [Fact]
         public void AnUnknownEventIdGetsAFault()
         {
             Assert.Throws<FaultException>(() => new ConfigService().GetKPADApiURLs(1));

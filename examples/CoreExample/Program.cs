@@ -23,7 +23,9 @@ foreach (var topic in TopicManager.GetTopics())
         string.Join(", ", TopicManager.GetPresentationsByTopic(topic.Key).Select(p => p.PosterBoardNumber + " " + p.Title)));
 
 var user = args.Length == 2 ? args : new[] { "ana", "secret1" };
-Console.WriteLine("Login of {0}: token {1}", user[0], LoginManager.Login(user[0], user[1]));
+Console.WriteLine("Login of {0}: token {1}", user[0], (object)LoginManager.Login(user[0], user[1]) ?? "none, refused");
 var scheduler = SchedulerManager.GroupSchedulerItemsByTimeslot(SchedulerManager.GetScheduler(user[0], user[1]));
+if (scheduler == null)
+    return;
 foreach (var slot in scheduler.NonPosters.Concat(scheduler.Posters))
     Console.WriteLine("  {0}: {1}", slot.Timeslot, string.Join("; ", slot.SchedulerItems.Select(i => i.Description)));

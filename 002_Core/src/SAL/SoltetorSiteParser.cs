@@ -20,11 +20,21 @@ namespace Core.SAL
 
         public List<Exhibitor> Exhibitors { get; private set; }
 
+        /// <summary>
+        /// Null for a document that XmlSerializer can't read.
+        /// </summary>
         public static Event DeserializeConference(string xml)
         {
             using (var reader = new StringReader(xml))
             {
-                return (Event)new XmlSerializer(typeof(Event)).Deserialize(reader);
+                try
+                {
+                    return (Event)new XmlSerializer(typeof(Event)).Deserialize(reader);
+                }
+                catch (InvalidOperationException)
+                {
+                    return null;
+                }
             }
         }
 
@@ -33,7 +43,7 @@ namespace Core.SAL
         /// </summary>
         public static List<Exhibitor> DeserializeExhibitors(string xml)
         {
-            return DeserializeConference(xml).Exhibitors;
+            return DeserializeConference(xml)?.Exhibitors;
         }
 
         public void GetConference(string url, Action callback, bool synchronous)
@@ -47,8 +57,9 @@ namespace Core.SAL
         }
 
         /// <summary>
-        /// When synchronous, a failed download or parse throws to the caller before the callback
-        /// runs; otherwise the work runs in the background.
+        /// When synchronous, a failed download throws to the caller before the callback runs, and a
+        /// document that can't be read leaves the result null; otherwise the work runs in the
+        /// background.
         /// </summary>
         static void Download(string url, Action<string> read, Action callback, bool synchronous)
         {
