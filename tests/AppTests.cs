@@ -113,7 +113,9 @@ namespace Tests
             Assert.Contains("okButton: OK\n", screens[2]);
             Assert.Contains("errorMessageArea: Please enter a username and password.", screens[4]);
             Assert.Contains("errorMessageArea: Invalid username or password.", screens[6]);
+            Assert.Contains("--- progress: Loging in: Please Wait...\n--- Soltetor", screens[8]);
             Assert.DoesNotContain("popup", screens[8]);
+            Assert.DoesNotContain("progress", screens[8].Substring(screens[8].IndexOf("--- Soltetor")));
             Assert.Contains("speakerNames: Speaker(s): Ana Ruiz", screens[8]);
         }
 

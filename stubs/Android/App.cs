@@ -81,21 +81,41 @@ namespace Android.App
     }
 
     /// <summary>
-    /// The login blocks until it ends, so the dialog is never seen; nothing is drawn.
+    /// The dialogs on the screen, in the order shown; the host draws them, also while the main
+    /// thread waits for a handler's work.
     /// </summary>
     public class ProgressDialog
     {
+        internal static readonly List<ProgressDialog> Showing = new List<ProgressDialog>();
+
+        readonly string text;
+
+        ProgressDialog(string text)
+        {
+            this.text = text;
+        }
+
         public static ProgressDialog Show(Context context, string title, string message, bool indeterminate)
         {
-            return new ProgressDialog();
+            var dialog = new ProgressDialog(title + ": " + message);
+            dialog.Show();
+            return dialog;
         }
 
         public void Show()
         {
+            if (!Showing.Contains(this))
+                Showing.Add(this);
         }
 
-        public void Hide()
+        public void Dismiss()
         {
+            Showing.Remove(this);
+        }
+
+        public override string ToString()
+        {
+            return text;
         }
     }
 }

@@ -227,7 +227,56 @@ namespace Android.Content.Res
 
 namespace Android.OS
 {
+    using System;
+    using System.Collections.Concurrent;
+    using System.Threading;
+
     public class Bundle
     {
+    }
+
+    /// <summary>
+    /// The main thread's loop; the host's thread is the main thread. What is posted to it (a
+    /// view's Post, an await's continuation) runs there, and async handlers still at work are
+    /// counted, so that the host waits for them.
+    /// </summary>
+    internal sealed class Looper : SynchronizationContext
+    {
+        internal static readonly Looper Main = new Looper();
+
+        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        int working;
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            queue.Add(() => d(state));
+        }
+
+        public override void OperationStarted()
+        {
+            Interlocked.Increment(ref working);
+        }
+
+        public override void OperationCompleted()
+        {
+            Interlocked.Decrement(ref working);
+        }
+
+        /// <summary>
+        /// Runs what is posted until nothing is left and no handler is at work. Each time the
+        /// thread waits, a frame is drawn: idle runs.
+        /// </summary>
+        internal void Run(Action idle)
+        {
+            while (true)
+            {
+                while (queue.TryTake(out var action))
+                    action();
+                if (Volatile.Read(ref working) == 0)
+                    return;
+                idle();
+                queue.Take()();
+            }
+        }
     }
 }

@@ -10,6 +10,7 @@ namespace Android.Views
 
     using Android.Content;
     using Android.Content.Res;
+    using Android.OS;
     using Android.Widget;
 
     public enum ViewStates
@@ -29,11 +30,6 @@ namespace Android.Views
     public class View
     {
         public const int NoId = -1;
-
-        /// <summary>
-        /// Actions posted to the main thread; the host runs them after each step.
-        /// </summary>
-        internal static readonly Queue<Action> Posted = new Queue<Action>();
 
         internal int BackgroundResource;
 
@@ -56,7 +52,7 @@ namespace Android.Views
 
         public bool Post(Action action)
         {
-            Posted.Enqueue(action);
+            Looper.Main.Post(_ => action(), null);
             return true;
         }
 

@@ -109,6 +109,11 @@ namespace Android.Widget
 
         public View ContentView { get; }
 
+        public bool IsShowing
+        {
+            get { return Showing.Contains(this); }
+        }
+
         public void ShowAtLocation(View parent, GravityFlags gravity, int x, int y)
         {
             Showing.Add(this);

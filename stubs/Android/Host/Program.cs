@@ -2,17 +2,22 @@
 //   Host <Activity> [--ei <key> <int>] [--es <key> <text>] ...
 // It starts the app's Application and the activity named in its manifest, then prints the screen;
 // then it reads "tap <id>", "type <id> <text>" and "resume" lines and prints the screen after each.
+// Before each print it runs the main thread's work and waits for the handlers still at work,
+// printing the progress dialogs shown while it waits.
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
+using Android.OS;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 
+SynchronizationContext.SetSynchronizationContext(Looper.Main);
 XNamespace android = "http://schemas.android.com/apk/res/android";
 var app = typeof(Soltetor.Droid.Resource).Assembly;
 ResourceTable.App = app;
@@ -62,8 +67,7 @@ View Find(string id)
 
 void Print()
 {
-    while (View.Posted.Count > 0)
-        View.Posted.Dequeue()();
+    Looper.Main.Run(Progress);
     Console.WriteLine("--- " + activityName);
     Write(activity.Content, "");
     foreach (var popup in PopupWindow.Showing)
@@ -71,11 +75,18 @@ void Print()
         Console.WriteLine("--- popup");
         Write(popup.ContentView, "");
     }
+    Progress();
     foreach (var started in activity.Started)
         Console.WriteLine("StartActivity: " + started);
     activity.Started.Clear();
     if (activity.Finished)
         Console.WriteLine("Finish");
+}
+
+void Progress()
+{
+    foreach (var dialog in ProgressDialog.Showing)
+        Console.WriteLine("--- progress: " + dialog);
 }
 
 void Write(View view, string indent)

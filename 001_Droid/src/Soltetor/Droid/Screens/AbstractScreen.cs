@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
 using Soltetor.Droid.Screens;
@@ -225,6 +226,10 @@ namespace Soltetor.Droid.Screens
 
 		void ShowLogin()
 		{
+			// A popup still showing from an earlier resume stays, with what was typed in it.
+			if (popUp != null && popUp.IsShowing)
+				return;
+
 			popUp = new PopupWindow(this);
 			
 			LayoutInflater layoutInflater = (LayoutInflater)GetSystemService(LayoutInflaterService);
@@ -258,7 +263,7 @@ namespace Soltetor.Droid.Screens
 			layout.FindViewById<EditText>(Resource.Id.passwordField).TextChanged += handleLoginChanged;
 		}
 		
-		public void handleLogin(object sender, EventArgs e)
+		public async void handleLogin(object sender, EventArgs e)
 		{
             Username = layout.FindViewById<EditText>(Resource.Id.userNameField).Text;
             Password = layout.FindViewById<EditText>(Resource.Id.passwordField).Text;
@@ -268,11 +273,11 @@ namespace Soltetor.Droid.Screens
 				ProgressDialog progressDialog = ProgressDialog.Show(this, "Loging in", "Please Wait...", true);
 				progressDialog.Show();
 				
-				// Login runs on the UI thread, so the progress dialog is shown and hidden around a
-				// blocking call; a null token means the login failed.
-				Token = LoginManager.Login(Username, Password);
+				// Login runs off the UI thread, so the progress dialog shows while it waits and is
+				// dismissed when it ends; a null token means the login failed.
+				Token = await Task.Run(() => LoginManager.Login(Username, Password));
 				
-				progressDialog.Hide();
+				progressDialog.Dismiss();
 				
 				if (Token != null)
 				{
