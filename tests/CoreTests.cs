@@ -21,8 +21,14 @@ namespace Tests
             EventHandler onFinish = (s, e) => finished.Add((UpdateFinishedEventArgs)e);
             UpdateManager.UpdateStarted += onStart;
             UpdateManager.UpdateFinished += onFinish;
+            UpdateManager.UpdateExhibitorsStarted += onStart;
+            UpdateManager.UpdateExhibitorsFinished += onFinish;
             try { update(); }
-            finally { UpdateManager.UpdateStarted -= onStart; UpdateManager.UpdateFinished -= onFinish; }
+            finally
+            {
+                UpdateManager.UpdateStarted -= onStart; UpdateManager.UpdateFinished -= onFinish;
+                UpdateManager.UpdateExhibitorsStarted -= onStart; UpdateManager.UpdateExhibitorsFinished -= onFinish;
+            }
             Assert.Equal(1, started);
             return finished;
         }
@@ -77,7 +83,7 @@ namespace Tests
         }
 
         [Fact]
-        public void UpdateFromFileFailsPlainlyOnADocumentItCannotRead()
+        public void AFailedUpdateFailsPlainlyAndKeepsTheStoredData()
         {
             var sessions = DataManager.GetSessions().Select(s => s.Key).ToList();
             var exhibitors = DataManager.GetExhibitors().Select(e => e.Name).ToList();
@@ -85,6 +91,9 @@ namespace Tests
             Assert.False(UpdateManager.IsUpdating);
             Assert.False(Assert.Single(Watch(() => UpdateManager.UpdateFromFile("not xml", true))).Success);
             Assert.False(UpdateManager.IsUpdating);
+            var broken = new Event();
+            broken.Sessions.Add(new Session { Key = 70, ChairmenKeys = null });
+            Assert.False(UpdateManager.SaveToDatabase(broken));
             Assert.Equal(sessions, DataManager.GetSessions().Select(s => s.Key));
             Assert.Equal(exhibitors, DataManager.GetExhibitors().Select(e => e.Name));
         }
@@ -132,6 +141,7 @@ namespace Tests
             var mei = DataManager.GetPersonWithKey(4, false, true, true);
             Assert.Equal(new[] { 101, 102, 202, 203 }, mei.Abstracts.Select(p => p.Key).OrderBy(k => k));
             Assert.Equal(new[] { 102, 104 }, mei.Presentations.Select(p => p.Key).OrderBy(k => k));
+            Assert.Null(DataManager.GetPersonWithKey(999, true, true, true));
         }
 
         [Fact]
@@ -150,6 +160,12 @@ namespace Tests
             Assert.Equal(new[] { "Imaging", "Devices" }, TopicManager.GetSubtopics(topic.Key).Select(t => t.Description));
             Assert.True(TopicManager.GetTopicByKey(2).IsSubtopic);
             Assert.Equal(new[] { "9", "10", "12" }, TopicManager.GetPresentationsByTopic(1).Select(p => p.PosterBoardNumber));
+            DataManager.SavePresentation(new Presentation { Key = 204, PosterBoardNumber = "9", SearchDestination = SearchDestination.Posters });
+            DataManager.SavePresentation(new Presentation { Key = 205, SearchDestination = SearchDestination.Posters });
+            DataManager.SaveSessionPresentations(new[] { new SessionPresentation(204, 12), new SessionPresentation(205, 12) });
+            DataManager.SaveTopicPresentations(new[] { new TopicPresentation(1, 204), new TopicPresentation(1, 205) });
+            Assert.Equal(new[] { null, "9", "9", "10", "12" }, TopicManager.GetPresentationsByTopic(1).Select(p => p.PosterBoardNumber));
+            UpdateManager.UpdateConference();
         }
 
         [Fact]

@@ -6,8 +6,10 @@ using Core;
 using Core.BL.Managers;
 using Core.DAL;
 
-UpdateManager.UpdateFinished += (s, e) =>
+EventHandler finished = (s, e) =>
     Console.WriteLine("{0} update finished, success: {1}", ((UpdateFinishedEventArgs)e).UpdateType, ((UpdateFinishedEventArgs)e).Success);
+UpdateManager.UpdateFinished += finished;
+UpdateManager.UpdateExhibitorsFinished += finished;
 UpdateManager.UpdateConference();
 UpdateManager.UpdateExhibitors();
 

@@ -76,6 +76,25 @@ namespace Core.DL
             me.Query<StaticData>("create index 'exhibitorsIndex' on Exhibitor(key asc)");
         }
 
+        /// <summary>
+        /// An update that replaces tables runs in one transaction, so that a step that throws
+        /// leaves the stored data as it was.
+        /// </summary>
+        public static void BeginUpdate()
+        {
+            me.BeginTransaction();
+        }
+
+        public static void CommitUpdate()
+        {
+            me.Commit();
+        }
+
+        public static void RollbackUpdate()
+        {
+            me.Rollback();
+        }
+
         public static void DeleteIndex()
         {
             // IF EXISTS makes this callable whether or not CreateIndex ran, so it can precede a
@@ -168,8 +187,10 @@ namespace Core.DL
                                                     where p.key = ? and (sp.personKey is null or s.SearchDestination <> 0)
                                                     and (pa.personKey is null or pra.SearchDestination <> 0)
                                                     and (pp.personKey is null or ppa.SearchDestination <> 0)", key).FirstOrDefault();
-                // There is no try/catch here, so with any get flag set an unknown key throws
-                // NullReferenceException instead of returning null.
+                // An unknown or dropped person gives null, whatever the get flags.
+                if (person == null)
+                    return null;
+
                 if (getSessions)
                 {
                     person.Sessions = me.Query<Session>(@" select distinct s.*
@@ -437,7 +458,7 @@ namespace Core.DL
                                             inner join Session s on s.key = sp.sessionKey
                                             inner join Room r on r.key = s.Room
                                             where tp.topicKey = ? and p.SearchDestination & ? <> 0
-                                            group by p.PosterBoardNumber
+                                            group by p.Key
                                             order by p.PosterBoardNumber, p.Title", topicKey, SearchDestination.Posters).ToList<Presentation>();
         }
 
@@ -555,14 +576,18 @@ namespace Core.DL
         {
             lock (locker)
             {
-                // One transaction speeds up bulk saves. If a save throws, Commit is skipped and
-                // the transaction stays open on the shared connection.
-                me.BeginTransaction();
+                // One transaction speeds up bulk saves; inside an update's transaction the items
+                // join that one. If a save throws, Commit is skipped and the transaction stays
+                // open on the shared connection.
+                var own = !me.IsInTransaction;
+                if (own)
+                    me.BeginTransaction();
                 foreach (var item in items)
                 {
                     SaveItem(item);
                 }
-                me.Commit();
+                if (own)
+                    me.Commit();
             }
         }
 

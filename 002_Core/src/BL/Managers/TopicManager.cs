@@ -50,8 +50,8 @@ namespace Core.BL.Managers
         public static List<Presentation> GetPresentationsByTopic(int topicKey)
         {
             // Padding to five characters makes numeric board numbers sort as numbers, so "9" sorts
-            // before "10". A longer value is not cut, and a null value throws.
-            return DataManager.GetPresentationsByTopicKey(topicKey).OrderBy(p => p.PosterBoardNumber.PadLeft(5, '0')).ToList();
+            // before "10". A longer value is not cut, and no number sorts first.
+            return DataManager.GetPresentationsByTopicKey(topicKey).OrderBy(p => (p.PosterBoardNumber ?? string.Empty).PadLeft(5, '0')).ToList();
         }
 
         public static Topic GetTopicByKey(int key)

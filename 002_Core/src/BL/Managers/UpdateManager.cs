@@ -156,7 +156,7 @@ namespace Core.BL.Managers
             lock (locker)
             {
                 isUpdatingExhibitors = true;
-                UpdateStarted(null, EventArgs.Empty);
+                UpdateExhibitorsStarted(null, EventArgs.Empty);
                 var args = new UpdateFinishedEventArgs(UpdateType.Exhibitors, false);
 
                 // Same priority scheme as the conference sources, read from the exhibitor entries.
@@ -177,7 +177,7 @@ namespace Core.BL.Managers
                             if (UpdateManager.SaveToDatabase(e))
                                 args.Success = true;
 
-                        UpdateFinished(null, args);
+                        UpdateExhibitorsFinished(null, args);
                         // Clears the exhibitor flag, not isUpdating.
                         isUpdatingExhibitors = false;
                     }, true);
@@ -192,7 +192,7 @@ namespace Core.BL.Managers
                             if (UpdateManager.SaveToDatabase(e))
                                 args.Success = true;
 
-                        UpdateFinished(null, args);
+                        UpdateExhibitorsFinished(null, args);
                         isUpdatingExhibitors = false;
                     }, true);
                 }
@@ -202,8 +202,8 @@ namespace Core.BL.Managers
         }
 
         /// <summary>
-        /// Replaces table groups with the incoming data and rebuilds the index. Returns false on
-        /// any exception. Tables replaced before the failing step keep their new rows.
+        /// Replaces table groups with the incoming data and rebuilds the index, in one transaction.
+        /// Returns false on any exception, and then nothing of the save is kept.
         /// </summary>
         public static bool SaveToDatabase(Event c)
         {
@@ -211,6 +211,8 @@ namespace Core.BL.Managers
 
             try
             {
+                SoltetorDatabase.BeginUpdate();
+
                 // will need this to reset the index later
                 try
                 {
@@ -318,10 +320,13 @@ namespace Core.BL.Managers
                 // resest index
                 SoltetorDatabase.CreateIndex();
 
+                SoltetorDatabase.CommitUpdate();
                 r = true;
             }
             catch (Exception)
-            { }
+            {
+                SoltetorDatabase.RollbackUpdate();
+            }
 
             return r;
         }
@@ -329,11 +334,14 @@ namespace Core.BL.Managers
         public static bool SaveToDatabase(List<Exhibitor> exhibitors)
         {
             // Unlike the full save, this leaves the index alone. An empty list returns true and
-            // touches nothing. A null list ends in the catch and returns false.
+            // touches nothing. A null list ends in the catch and returns false; a failed save
+            // keeps nothing.
             var r = false;
 
             try
             {
+                SoltetorDatabase.BeginUpdate();
+
                 // save exhibitors
                 if (exhibitors.Count > 0)
                 {
@@ -343,10 +351,13 @@ namespace Core.BL.Managers
 
                 }
 
+                SoltetorDatabase.CommitUpdate();
                 r = true;
             }
             catch (Exception)
-            { }
+            {
+                SoltetorDatabase.RollbackUpdate();
+            }
 
             return r;
         }
