@@ -373,7 +373,7 @@ namespace Core.BL.Managers
             get
             {
                 var c = new ConfigService();
-                var doc = XDocument.Load(new XmlNodeReader(c.GetKPADApiURLs(699)));
+                var doc = XDocument.Load(new XmlNodeReader(c.GetKPADApiURLs(Constants.EventId)));
 
                 var result = from item in doc.Descendants("url")
                              where item.Attribute("name").Value.ToLower() == "nativexml"
@@ -388,7 +388,7 @@ namespace Core.BL.Managers
             get
             {
                 var c = new ConfigService();
-                var doc = XDocument.Load(new XmlNodeReader(c.GetKPADApiURLs(699)));
+                var doc = XDocument.Load(new XmlNodeReader(c.GetKPADApiURLs(Constants.EventId)));
                 var result = from item in doc.Descendants("url")
                              where item.Attribute("name").Value.ToLower() == "nativexmlexhibitors"
                              select new Tuple<string, string>(item.Attribute("priority").Value, item.Attribute("url").Value);
@@ -404,7 +404,7 @@ namespace Core.BL.Managers
         public static IEnumerable<Tuple<string, string>> GetUrl(string name)
         {
             var c = new ConfigService();
-            var doc = XDocument.Load(new XmlNodeReader(c.GetKPADApiURLs(699)));
+            var doc = XDocument.Load(new XmlNodeReader(c.GetKPADApiURLs(Constants.EventId)));
             var result = from item in doc.Descendants("url")
                          where item.Attribute("name").Value.ToLower() == name
                          select new Tuple<string, string>(item.Attribute("priority").Value, item.Attribute("url").Value);
