@@ -108,15 +108,15 @@ namespace Core.BL.Managers
 
                 // Both priorities must be configured. FirstOrDefault returns null for a missing
                 // one, and reading Item2 then throws before any fetch starts.
-                var dk = sources.FirstOrDefault(s => s.Item1 == "0").Item2;
-                var fi = sources.FirstOrDefault(s => s.Item1 == "1").Item2;
+                var primaryUrl = sources.FirstOrDefault(s => s.Item1 == "0").Item2;
+                var backupUrl = sources.FirstOrDefault(s => s.Item1 == "1").Item2;
 
                 SoltetorSiteParser siteParser = new SoltetorSiteParser();
 
                 // The backup is tried only when the call to GetConference itself throws.
                 try
                 {
-                    siteParser.GetConference(dk, () =>
+                    siteParser.GetConference(primaryUrl, () =>
                     {
                         // The callback reads the parsed result from the parser instance created
                         // above.
@@ -134,7 +134,7 @@ namespace Core.BL.Managers
                 }
                 catch
                 {
-                    siteParser.GetConference(fi, () =>
+                    siteParser.GetConference(backupUrl, () =>
                     {
                         Event e = siteParser.ConferenceData;
 
@@ -162,14 +162,14 @@ namespace Core.BL.Managers
                 // Same priority scheme as the conference sources, read from the exhibitor entries.
                 var sources = ExhibitorsSeedSources;
 
-                var dk = sources.FirstOrDefault(s => s.Item1 == "0").Item2;
-                var fi = sources.FirstOrDefault(s => s.Item1 == "1").Item2;
+                var primaryUrl = sources.FirstOrDefault(s => s.Item1 == "0").Item2;
+                var backupUrl = sources.FirstOrDefault(s => s.Item1 == "1").Item2;
 
                 SoltetorSiteParser siteParser = new SoltetorSiteParser();
 
                 try
                 {
-                    siteParser.GetExhibitors(dk, () =>
+                    siteParser.GetExhibitors(primaryUrl, () =>
                     {
                         var e = siteParser.Exhibitors;
 
@@ -184,7 +184,7 @@ namespace Core.BL.Managers
                 }
                 catch
                 {
-                    siteParser.GetExhibitors(fi, () =>
+                    siteParser.GetExhibitors(backupUrl, () =>
                     {
                         var  e = siteParser.Exhibitors;
 
