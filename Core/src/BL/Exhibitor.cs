@@ -29,13 +29,13 @@ namespace Core.BL
         {
             // Only ASCII letters get their own group, so "acme" gives "A" while "3M" or "Éclair"
             // give "1".
-            get { return !string.IsNullOrEmpty(Name) && IsCapitalLetter(Name[0]) ? Name[0].ToString().ToUpper() : "1"; }
+            get { return !string.IsNullOrEmpty(Name) && IsAsciiLetter(Name[0]) ? Name[0].ToString().ToUpper() : "1"; }
         }
 
-        private bool IsCapitalLetter(char startsWith)
+        private bool IsAsciiLetter(char character)
         {
             // Accepts ASCII letters of either case.
-            return (startsWith >= 'A' && startsWith <= 'Z') || (startsWith >= 'a' && startsWith <= 'z');
+            return (character >= 'A' && character <= 'Z') || (character >= 'a' && character <= 'z');
         }
 
     }
